@@ -1,0 +1,31 @@
+using System;
+using System.IO;
+using System.IO.IsolatedStorage;
+using System.Linq;
+using PokerBlindTimer1;
+using WindowsPhoneStandIn;
+using Xunit;
+
+// The app and the phone share static state (the current application, its settings, the clock).
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace PokerBlindTimer1.Tests
+{
+    /// <summary>Starts the app on the stand-in phone, with empty settings, and reads what it shows.</summary>
+    public abstract class PhoneTest
+    {
+        protected readonly StringWriter Printed = new StringWriter();
+        protected Phone Phone;
+
+        protected PhoneTest()
+        {
+            Console.SetOut(Printed);
+            IsolatedStorageSettings.ApplicationSettings.Clear();
+            Phone = new Phone(new App().RootFrame, "/MainPage.xaml");
+        }
+
+        /// <summary>What the screen shows for a name, or null where it shows none.</summary>
+        protected string Shown(string name) =>
+            Phone.Show().Where(line => line.StartsWith(name + ": ")).Select(line => line.Substring(name.Length + 2)).SingleOrDefault();
+    }
+}
