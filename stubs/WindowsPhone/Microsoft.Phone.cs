@@ -87,10 +87,11 @@ namespace Microsoft.Phone.Controls
             get => selectedItem ?? (Items.Count > 0 ? Items[0] : null);
             set
             {
-                if (value == SelectedItem)
+                var oldItem = SelectedItem;
+                if (value == oldItem)
                     return;
                 selectedItem = value;
-                SelectionChanged?.Invoke(this, new SelectionChangedEventArgs());
+                SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(new[] { oldItem }, new[] { value }));
             }
         }
 

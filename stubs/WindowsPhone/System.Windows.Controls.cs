@@ -1,5 +1,6 @@
 // Stands in for the Windows Phone runtime: the controls of System.Windows.Controls that the app's
 // pages hold. Plain classes with the members the app calls; nothing is drawn.
+using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Markup;
 using System.Windows.Media;
@@ -84,7 +85,12 @@ namespace System.Windows.Controls
 
     public class Grid : Panel { }
 
-    public class SelectionChangedEventArgs : RoutedEventArgs { }
+    public class SelectionChangedEventArgs(IList removedItems, IList addedItems) : RoutedEventArgs
+    {
+        public IList RemovedItems { get; } = removedItems;
+
+        public IList AddedItems { get; } = addedItems;
+    }
 
     public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
 }

@@ -24,6 +24,15 @@ namespace PokerBlindTimer1.Tests
             Phone = new Phone(new App().RootFrame, "/MainPage.xaml");
         }
 
+        /// <summary>Picks a settings box's number on the number picker, scrolled from where it starts.</summary>
+        protected void Pick(string box, int scroll)
+        {
+            Phone.Tap("BlindsSettings");
+            Phone.Tap(box);
+            Phone.Scroll(box == "tbxMaxLevel" ? "NumberLoopSelectorLevels" : "NumberLoopSelector", scroll);
+            Phone.Tap("btnDone");
+        }
+
         /// <summary>What the screen shows for a name, or null where it shows none.</summary>
         protected string Shown(string name) =>
             Phone.Show().Where(line => line.StartsWith(name + ": ")).Select(line => line.Substring(name.Length + 2)).SingleOrDefault();
