@@ -33,6 +33,9 @@ namespace PokerBlindTimer1.Tests
             Phone.Tap("btnDone");
         }
 
+        /// <summary>Whether start, pause and stop are enabled on the app bar.</summary>
+        protected string AppBar => string.Join(" ", new[] { "start", "pause", "stop" }.Select(button => Shown("appbar " + button)));
+
         /// <summary>What the screen shows for a name, or null where it shows none.</summary>
         protected string Shown(string name) =>
             Phone.Show().Where(line => line.StartsWith(name + ": ")).Select(line => line.Substring(name.Length + 2)).SingleOrDefault();

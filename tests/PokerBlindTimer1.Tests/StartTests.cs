@@ -10,9 +10,7 @@ namespace PokerBlindTimer1.Tests
         {
             Assert.Equal(new[] { "page: /MainPage.xaml", "pivot: timer" }, Phone.Show().Take(2));
             Assert.Equal("1", Shown("lblBlindLevel"));
-            Assert.Equal("enabled", Shown("appbar start"));
-            Assert.Equal("disabled", Shown("appbar pause"));
-            Assert.Equal("disabled", Shown("appbar stop"));
+            Assert.Equal("enabled disabled disabled", AppBar);
         }
     }
 }

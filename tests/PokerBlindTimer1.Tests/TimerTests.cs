@@ -54,9 +54,7 @@ namespace PokerBlindTimer1.Tests
             Assert.Equal("100", Shown("lblNextBgBlind"));
             Assert.Equal("00:02", BlindClock);
             Assert.Equal("0:00:01", GameTime);
-            Assert.Equal("disabled", Shown("appbar start"));
-            Assert.Equal("enabled", Shown("appbar pause"));
-            Assert.Equal("enabled", Shown("appbar stop"));
+            Assert.Equal("disabled enabled enabled", AppBar);
         }
 
         [Fact]
@@ -106,8 +104,7 @@ namespace PokerBlindTimer1.Tests
 
             Assert.Equal("00:08", BlindClock);
             Assert.Equal("0:00:02", GameTime);
-            Assert.Equal("enabled", Shown("appbar start"));
-            Assert.Equal("disabled", Shown("appbar pause"));
+            Assert.Equal("enabled disabled enabled", AppBar);
             Phone.Tap("btnStart");
             Phone.Wait(1);
             Assert.Equal("00:07", BlindClock);
@@ -129,9 +126,7 @@ namespace PokerBlindTimer1.Tests
             Assert.Equal("50", Shown("lblNextSmblind"));
             Assert.Equal("00:00", BlindClock);
             Assert.Equal("0:00:00", GameTime);
-            Assert.Equal("enabled", Shown("appbar start"));
-            Assert.Equal("disabled", Shown("appbar pause"));
-            Assert.Equal("disabled", Shown("appbar stop"));
+            Assert.Equal("enabled disabled disabled", AppBar);
 
             // After a stop, Start loads the blind time from the settings again.
             Phone.Tap("btnStart");
