@@ -74,7 +74,7 @@ namespace System.Windows
 namespace System.Windows.Markup
 {
     /// <summary>Names the property that an element's XAML children fill.</summary>
-    [AttributeUsage(AttributeTargets.Class, Inherited = true)]
+    [AttributeUsage(AttributeTargets.Class)]
     public sealed class ContentPropertyAttribute(string name) : Attribute
     {
         public string Name { get; } = name;
