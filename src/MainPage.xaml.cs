@@ -319,22 +319,23 @@ namespace PokerBlindTimer1
             {               
 
                 // A start needs a non-zero max level and at least one of mins or secs to be
-                // non-zero. The comparison is on text, so "00" passes as non-zero here.
-                if ((tbxBlindMins.Text != "0" || tbxBlindSecs.Text != "0") && tbxMaxLevel.Text != "0")                    
+                // non-zero. The comparison is on text without its leading zeros, so "00" is zero too.
+                if ((tbxBlindMins.Text.TrimStart('0') != "" || tbxBlindSecs.Text.TrimStart('0') != "") && tbxMaxLevel.Text.TrimStart('0') != "")                    
                     {                        
-                        // The timer is started before parsing. A parse failure is shown in the
-                        // message box, but it does not stop the timer.
-                        newTimer.Start();
-
                         try
                         {                            
                             // Convert.ToInt32 throws FormatException on non-numeric text. The
-                            // catch below turns that into a message box.
+                            // catch below turns that into a message box, and the timer is not started.
                             minutes = Convert.ToInt32(tbxBlindMins.Text);
 
                             seconds = Convert.ToInt32(tbxBlindSecs.Text);
 
+                            // The tick parses the max level too, so it must be a number before the
+                            // timer starts.
+                            Convert.ToInt32(tbxMaxLevel.Text);
+
                             setBlind();
+                            newTimer.Start();
                         }
 
                         catch (Exception err)
@@ -351,15 +352,15 @@ namespace PokerBlindTimer1
 
             // The Buttons indices follow the XAML order: 0 is start, 1 is pause and 2 is stop,
             // whatever the local variable names say. While running, start is disabled and pause
-            // and stop are enabled.
+            // and stop are enabled. A refused start leaves only start enabled, as after a stop.
             ApplicationBarIconButton pausebtn = ApplicationBar.Buttons[0] as ApplicationBarIconButton;
-            pausebtn.IsEnabled = false;
+            pausebtn.IsEnabled = !newTimer.IsEnabled;
 
             ApplicationBarIconButton continuebtn = ApplicationBar.Buttons[1] as ApplicationBarIconButton;
-            continuebtn.IsEnabled = true;
+            continuebtn.IsEnabled = newTimer.IsEnabled;
 
             ApplicationBarIconButton stopbtn = ApplicationBar.Buttons[2] as ApplicationBarIconButton;
-            stopbtn.IsEnabled = true;
+            stopbtn.IsEnabled = newTimer.IsEnabled;
 
             // Switches to the timer pivot so the running clock is visible, even when Start was
             // pressed from settings or presets.

@@ -24,6 +24,8 @@ namespace System.Windows.Threading
 
         public void Stop() => running.Remove(this);
 
+        public bool IsEnabled => running.Contains(this);
+
         /// <summary>Lets time pass: each running timer ticks once per elapsed Interval, in order.</summary>
         internal static void Advance(TimeSpan time)
         {

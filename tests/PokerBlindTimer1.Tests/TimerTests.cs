@@ -33,7 +33,6 @@ namespace PokerBlindTimer1.Tests
             Assert.Equal("MessageBox: Incomplete Set up!\n", Printed.ToString());
 
             // The blind time alone is not enough: the max level is still 0.
-            Phone.Tap("btnStop");
             Pick("tbxBlindSecs", 3);
             Phone.Tap("btnStart");
             Phone.Wait(2);
