@@ -465,14 +465,14 @@ namespace PokerBlindTimer1
                 // The reloaded countdown is decremented on the same tick that changes level, so no
                 // second is lost. For example, with 10 mins and 0 secs set, the clock shows 09:59
                 // right after the beep, not 10:00.
-                incBlindTimer();
+                decBlindTimer();
                 incGameTimer();
                 padBlindSecsMins();
                 padGameSecsMinsHours();
                 return;
            }
 
-            incBlindTimer();
+            decBlindTimer();
             incGameTimer();
             padBlindSecsMins();
             padGameSecsMinsHours();
@@ -548,10 +548,10 @@ namespace PokerBlindTimer1
         }
 
         /// <summary>
-        /// Despite the name, this counts the blind clock down by one second, borrowing a minute
+        /// Counts the blind clock down by one second, borrowing a minute
         /// when seconds are zero. For example, 3:00 becomes 2:59.
         /// </summary>
-        private void incBlindTimer()
+        private void decBlindTimer()
         {
             if (seconds < 1)
             {
