@@ -350,14 +350,14 @@ namespace PokerBlindTimer1
                 else                 
                  { newTimer.Start();}
 
-            // The Buttons indices follow the XAML order: 0 is start, 1 is pause and 2 is stop,
-            // whatever the local variable names say. While running, start is disabled and pause
-            // and stop are enabled. A refused start leaves only start enabled, as after a stop.
-            ApplicationBarIconButton pausebtn = ApplicationBar.Buttons[0] as ApplicationBarIconButton;
-            pausebtn.IsEnabled = !newTimer.IsEnabled;
+            // The Buttons indices follow the XAML order: 0 is start, 1 is pause and 2 is stop.
+            // While running, start is disabled and pause and stop are enabled. A refused start
+            // leaves only start enabled, as after a stop.
+            ApplicationBarIconButton startbtn = ApplicationBar.Buttons[0] as ApplicationBarIconButton;
+            startbtn.IsEnabled = !newTimer.IsEnabled;
 
-            ApplicationBarIconButton continuebtn = ApplicationBar.Buttons[1] as ApplicationBarIconButton;
-            continuebtn.IsEnabled = newTimer.IsEnabled;
+            ApplicationBarIconButton pausebtn = ApplicationBar.Buttons[1] as ApplicationBarIconButton;
+            pausebtn.IsEnabled = newTimer.IsEnabled;
 
             ApplicationBarIconButton stopbtn = ApplicationBar.Buttons[2] as ApplicationBarIconButton;
             stopbtn.IsEnabled = newTimer.IsEnabled;
@@ -377,11 +377,11 @@ namespace PokerBlindTimer1
             paused = true;
 
             // Index 0 is start, re-enabled so the user can resume. Index 1 is pause, disabled.
-            ApplicationBarIconButton pausebtn = ApplicationBar.Buttons[0] as ApplicationBarIconButton;
-            pausebtn.IsEnabled = true;
+            ApplicationBarIconButton startbtn = ApplicationBar.Buttons[0] as ApplicationBarIconButton;
+            startbtn.IsEnabled = true;
 
-            ApplicationBarIconButton continuebtn = ApplicationBar.Buttons[1] as ApplicationBarIconButton;
-            continuebtn.IsEnabled = false;
+            ApplicationBarIconButton pausebtn = ApplicationBar.Buttons[1] as ApplicationBarIconButton;
+            pausebtn.IsEnabled = false;
 
             ApplicationBarIconButton stopbtn = ApplicationBar.Buttons[2] as ApplicationBarIconButton;
             stopbtn.IsEnabled = true;
@@ -411,11 +411,11 @@ namespace PokerBlindTimer1
 
             // After a stop, only start stays enabled: index 0 is start, index 1 is pause and index
             // 2 is stop.
-            ApplicationBarIconButton pausebtn = ApplicationBar.Buttons[0] as ApplicationBarIconButton;
-            pausebtn.IsEnabled = true;
+            ApplicationBarIconButton startbtn = ApplicationBar.Buttons[0] as ApplicationBarIconButton;
+            startbtn.IsEnabled = true;
 
-            ApplicationBarIconButton continuebtn = ApplicationBar.Buttons[1] as ApplicationBarIconButton;
-            continuebtn.IsEnabled = false;
+            ApplicationBarIconButton pausebtn = ApplicationBar.Buttons[1] as ApplicationBarIconButton;
+            pausebtn.IsEnabled = false;
 
             ApplicationBarIconButton stopbtn = ApplicationBar.Buttons[2] as ApplicationBarIconButton;
             stopbtn.IsEnabled = false;
