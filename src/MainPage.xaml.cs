@@ -286,8 +286,7 @@ namespace PokerBlindTimer1
 
                     if (PhoneApplicationService.Current.State.ContainsKey("selectednumber"))
                     {
-                        object selectnumber = PhoneApplicationService.Current.State["selectednumber"];
-                        tbxBlindMins.Text = selectnumber.ToString();
+                        tbxBlindMins.Text = PhoneApplicationService.Current.State["selectednumber"].ToString();
                     }
 
 
@@ -295,16 +294,14 @@ namespace PokerBlindTimer1
 
                     if (PhoneApplicationService.Current.State.ContainsKey("selectednumber"))
                     {
-                        object selectnumber = PhoneApplicationService.Current.State["selectednumber"];
-                        tbxBlindSecs.Text = selectnumber.ToString();
+                        tbxBlindSecs.Text = PhoneApplicationService.Current.State["selectednumber"].ToString();
                     }
 
                 if (PhoneApplicationService.Current.State["selectedobject"].ToString() == tbxMaxLevel.Name)
 
                     if (PhoneApplicationService.Current.State.ContainsKey("selectednumber"))
                     {
-                        object selectnumber = PhoneApplicationService.Current.State["selectednumber"];
-                        tbxMaxLevel.Text = selectnumber.ToString();
+                        tbxMaxLevel.Text = PhoneApplicationService.Current.State["selectednumber"].ToString();
                     }
 
             }
@@ -507,7 +504,7 @@ namespace PokerBlindTimer1
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
         }       
 
