@@ -598,93 +598,93 @@ namespace PokerBlindTimer1
         }  
 
         /// <summary>
-        /// Returns the text of the settings box for a level and side. p must be exactly "Sm" or
-        /// "Bg" (case-sensitive). Level 0, levels above 20, a null p or any other p give an empty
-        /// string. So on the last level the "next blinds" labels come out blank.
+        /// Returns the text of the settings box for a level and side. side must be exactly "Sm"
+        /// or "Bg" (case-sensitive). Level 0, levels above 20, a null side or any other side give
+        /// an empty string. So on the last level the "next blinds" labels come out blank.
         /// </summary>
-        private string getBlind(int blindlevel, string p)
+        private string getBlind(int blindlevel, string side)
         {
             string blind = "";
-            if (blindlevel != 0 && p != null)
-                if (blindlevel == 1 && p == "Sm")
+            if (blindlevel != 0 && side != null)
+                if (blindlevel == 1 && side == "Sm")
                     blind = tbxSmBlindLevel1.Text;
-                else if (blindlevel == 1 && p == "Bg")
+                else if (blindlevel == 1 && side == "Bg")
                     blind = tbxBgBlindLevel1.Text;
-                else if (blindlevel == 2 && p == "Sm")
+                else if (blindlevel == 2 && side == "Sm")
                     blind = tbxSmBlindLevel2.Text;
-                else if (blindlevel == 2 && p == "Bg")
+                else if (blindlevel == 2 && side == "Bg")
                     blind = tbxBgBlindLevel2.Text;
-                else if (blindlevel == 3 && p == "Sm")
+                else if (blindlevel == 3 && side == "Sm")
                     blind = tbxSmBlindLevel3.Text;
-                else if (blindlevel == 3 && p == "Bg")
+                else if (blindlevel == 3 && side == "Bg")
                     blind = tbxBgBlindLevel3.Text;
-                else if (blindlevel == 4 && p == "Sm")
+                else if (blindlevel == 4 && side == "Sm")
                     blind = tbxSmBlindLevel4.Text;
-                else if (blindlevel == 4 && p == "Bg")
+                else if (blindlevel == 4 && side == "Bg")
                     blind = tbxBgBlindLevel4.Text;
-                else if (blindlevel == 5 && p == "Sm")
+                else if (blindlevel == 5 && side == "Sm")
                     blind = tbxSmBlindLevel5.Text;
-                else if (blindlevel == 5 && p == "Bg")
+                else if (blindlevel == 5 && side == "Bg")
                     blind = tbxBgBlindLevel5.Text;
-                else if (blindlevel == 6 && p == "Sm")
+                else if (blindlevel == 6 && side == "Sm")
                     blind = tbxSmBlindLevel6.Text;
-                else if (blindlevel == 6 && p == "Bg")
+                else if (blindlevel == 6 && side == "Bg")
                     blind = tbxBgBlindLevel6.Text;
-                else if (blindlevel == 7 && p == "Sm")
+                else if (blindlevel == 7 && side == "Sm")
                     blind = tbxSmBlindLevel7.Text;
-                else if (blindlevel == 7 && p == "Bg")
+                else if (blindlevel == 7 && side == "Bg")
                     blind = tbxBgBlindLevel7.Text;
-                else if (blindlevel == 8 && p == "Sm")
+                else if (blindlevel == 8 && side == "Sm")
                     blind = tbxSmBlindLevel8.Text;
-                else if (blindlevel == 8 && p == "Bg")
+                else if (blindlevel == 8 && side == "Bg")
                     blind = tbxBgBlindLevel8.Text;
-                else if (blindlevel == 9 && p == "Sm")
+                else if (blindlevel == 9 && side == "Sm")
                     blind = tbxSmBlindLevel9.Text;
-                else if (blindlevel == 9 && p == "Bg")
+                else if (blindlevel == 9 && side == "Bg")
                     blind = tbxBgBlindLevel9.Text;
-                else if (blindlevel == 10 && p == "Sm")
+                else if (blindlevel == 10 && side == "Sm")
                     blind = tbxSmBlindLevel10.Text;
-                else if (blindlevel == 10 && p == "Bg")
+                else if (blindlevel == 10 && side == "Bg")
                     blind = tbxBgBlindLevel10.Text;
-                else if (blindlevel == 11 && p == "Sm")
+                else if (blindlevel == 11 && side == "Sm")
                     blind = tbxSmBlindLevel11.Text;
-                else if (blindlevel == 11 && p == "Bg")
+                else if (blindlevel == 11 && side == "Bg")
                     blind = tbxBgBlindLevel11.Text;
-                else if (blindlevel == 12 && p == "Sm")
+                else if (blindlevel == 12 && side == "Sm")
                     blind = tbxSmBlindLevel12.Text;
-                else if (blindlevel == 12 && p == "Bg")
+                else if (blindlevel == 12 && side == "Bg")
                     blind = tbxBgBlindLevel12.Text;
-                else if (blindlevel == 13 && p == "Sm")
+                else if (blindlevel == 13 && side == "Sm")
                     blind = tbxSmBlindLevel13.Text;
-                else if (blindlevel == 13 && p == "Bg")
+                else if (blindlevel == 13 && side == "Bg")
                     blind = tbxBgBlindLevel13.Text;
-                else if (blindlevel == 14 && p == "Sm")
+                else if (blindlevel == 14 && side == "Sm")
                     blind = tbxSmBlindLevel14.Text;
-                else if (blindlevel == 14 && p == "Bg")
+                else if (blindlevel == 14 && side == "Bg")
                     blind = tbxBgBlindLevel14.Text;
-                else if (blindlevel == 15 && p == "Sm")
+                else if (blindlevel == 15 && side == "Sm")
                     blind = tbxSmBlindLevel15.Text;
-                else if (blindlevel == 15 && p == "Bg")
+                else if (blindlevel == 15 && side == "Bg")
                     blind = tbxBgBlindLevel15.Text;
-                else if (blindlevel == 16 && p == "Sm")
+                else if (blindlevel == 16 && side == "Sm")
                     blind = tbxSmBlindLevel16.Text;
-                else if (blindlevel == 16 && p == "Bg")
+                else if (blindlevel == 16 && side == "Bg")
                     blind = tbxBgBlindLevel16.Text;
-                else if (blindlevel == 17 && p == "Sm")
+                else if (blindlevel == 17 && side == "Sm")
                     blind = tbxSmBlindLevel17.Text;
-                else if (blindlevel == 17 && p == "Bg")
+                else if (blindlevel == 17 && side == "Bg")
                     blind = tbxBgBlindLevel17.Text;
-                else if (blindlevel == 18 && p == "Sm")
+                else if (blindlevel == 18 && side == "Sm")
                     blind = tbxSmBlindLevel18.Text;
-                else if (blindlevel == 18 && p == "Bg")
+                else if (blindlevel == 18 && side == "Bg")
                     blind = tbxBgBlindLevel18.Text;
-                else if (blindlevel == 19 && p == "Sm")
+                else if (blindlevel == 19 && side == "Sm")
                     blind = tbxSmBlindLevel19.Text;
-                else if (blindlevel == 19 && p == "Bg")
+                else if (blindlevel == 19 && side == "Bg")
                     blind = tbxBgBlindLevel19.Text;
-                else if (blindlevel == 20 && p == "Sm")
+                else if (blindlevel == 20 && side == "Sm")
                     blind = tbxSmBlindLevel20.Text;
-                else if (blindlevel == 20 && p == "Bg")
+                else if (blindlevel == 20 && side == "Bg")
                     blind = tbxBgBlindLevel20.Text;
 
             return blind;
