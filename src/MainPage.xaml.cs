@@ -545,8 +545,8 @@ namespace PokerBlindTimer1
         }
 
         /// <summary>
-        /// Counts the blind clock down by one second, borrowing a minute
-        /// when seconds are zero. For example, 3:00 becomes 2:59.
+        /// Counts the blind clock down by one second, borrowing a minute when seconds are zero.
+        /// For example, 3:00 becomes 2:59.
         /// </summary>
         private void decBlindTimer()
         {
